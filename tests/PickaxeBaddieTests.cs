@@ -414,6 +414,8 @@ public class PickaxeBaddieTests : SceneTest
 	{
 		var game = NewGame();
 		Assert.True(game.helpArrow1.enabled);
+		Assert.Equal("Dirt", game.blockName.text);
+		Assert.Same(game.Dirt, game.MainDog.image.overrideSprite);
 
 		game.CraftPickaxe();
 		Assert.True(game.helpArrow2.enabled);

@@ -9,6 +9,7 @@ public class RecipeGuideTests : SceneTest
 	public void MainScriptPagesForwardThroughItsAdsAndBackToPageOne()
 	{
 		var guide = Load<MainScript>("MainScript");
+		Assert.Same(guide.r1, guide.RecipeP.overrideSprite);
 		Assert.Equal(1, PlayerPrefs.GetInt("obb"));
 		Assert.Equal(1, Printed("banner shown: MediumRectangle at BOTTOM_CENTER"));
 

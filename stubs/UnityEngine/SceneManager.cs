@@ -105,8 +105,24 @@ namespace UnityEngine.SceneManagement
 			}
 			foreach (var words in settings)
 			{
-				var (component, field) = Find(root, c => c.GetType().GetField(words[0]), words[0]);
-				if (words[1] == ">")
+				var path = words[0].Split('.');
+				var (component, field) = Find(root, c => c.GetType().GetField(path[0]), path[0]);
+				if (path.Length > 1)
+				{
+					// FIELD.MEMBER[.MEMBER] VALUE: a property of the object in that field; a sprite by its name.
+					var target = path.Skip(1).SkipLast(1).Aggregate(field.GetValue(component), (owner, name) => owner.GetType().GetProperty(name).GetValue(owner));
+					var property = target.GetType().GetProperty(path[^1]);
+					if (property.PropertyType == typeof(Sprite))
+					{
+						var (owner, sprite) = Find(root, c => c.GetType().GetField(words[1]), words[1]);
+						property.SetValue(target, sprite.GetValue(owner));
+					}
+					else
+					{
+						property.SetValue(target, Read(words, property.PropertyType));
+					}
+				}
+				else if (words[1] == ">")
 				{
 					var button = (Button)field.GetValue(component);
 					foreach (var methodName in words.Skip(2))
@@ -121,10 +137,16 @@ namespace UnityEngine.SceneManagement
 				}
 				else
 				{
-					field.SetValue(component, Convert.ChangeType(string.Join(" ", words.Skip(1)), field.FieldType, CultureInfo.InvariantCulture));
+					field.SetValue(component, Read(words, field.FieldType));
 				}
 			}
 			return objects.ToArray();
+		}
+
+		// The value after the member's name, read by its type.
+		static object Read(string[] words, Type type)
+		{
+			return Convert.ChangeType(string.Join(" ", words.Skip(1)), type, CultureInfo.InvariantCulture);
 		}
 
 		// The first component of the scene's object that has that member.
