@@ -33,7 +33,6 @@ public class PickaxeBaddieTests : SceneTest
 		Assert.Equal(1, game.gemCount);
 		Assert.Equal(200, game.block);
 		Assert.True(game.btnForwards.enabled);
-		Assert.Equal(1, PlayerPrefs.GetInt("SaveFixInt"));
 	}
 
 	[Fact]
@@ -261,6 +260,12 @@ public class PickaxeBaddieTests : SceneTest
 		Assert.Equal(1, reborn.blockLevel);
 		Assert.Equal(0, reborn.finalPower);
 		Assert.Equal(0, PlayerPrefs.GetInt("SaveFixInt"));
+
+		// Started again before the first save of the new run: the tokens and the ender trees stay.
+		Restart();
+		Assert.Equal(1, NewGame().blockLevel);
+		Assert.Equal(3, ClickEffects.rbTokens);
+		Assert.Equal(3, ClickEffects.enderTree1);
 	}
 
 	[Fact]
@@ -407,6 +412,11 @@ public class PickaxeBaddieTests : SceneTest
 		Assert.Equal(1, fresh.blockLevel);
 		Assert.Equal(0, ClickEffects.gold);
 		Assert.Equal(100, fresh.gemCount);
+
+		// A tap, then a new start before the first save: a new game, not a broken one.
+		fresh.MainDog.Click();
+		Restart();
+		Assert.Equal(1, NewGame().blockLevel);
 	}
 
 	[Fact]

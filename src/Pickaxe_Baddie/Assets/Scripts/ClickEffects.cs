@@ -1086,7 +1086,6 @@ public class ClickEffects : MonoBehaviour
     public void Clicked()
     {
         saveFix = true;
-        PlayerPrefs.SetInt("SaveFixInt",1);
 
         critTrue = 0;
         //Check for Crit first
@@ -1932,6 +1931,12 @@ public class ClickEffects : MonoBehaviour
         SceneManager.LoadScene("MainScene");
         gold = 500;
         rbTokens += 1;
+        PlayerPrefs.SetInt("RBTokens", rbTokens);
+        PlayerPrefs.SetInt("EnderTree1", enderTree1);
+        PlayerPrefs.SetInt("EnderTree2", enderTree2);
+        PlayerPrefs.SetInt("EnderMasterMiner", enderMasterMiner);
+        PlayerPrefs.SetString("EnderBonusGold", enderBonusGold.ToString());
+        PlayerPrefs.SetString("EnderBonusMining", enderBonusMining.ToString());
 
         print("test");
     }
@@ -2666,6 +2671,15 @@ public class ClickEffects : MonoBehaviour
             blockDef.text = "DEF: " + string.Format("{0:n0}", def);
             blockReward.text = "$: " + goldpermine;
         }
+        else
+        {
+            rbTokens = PlayerPrefs.GetInt("RBTokens");
+            enderTree1 = PlayerPrefs.GetInt("EnderTree1");
+            enderTree2 = PlayerPrefs.GetInt("EnderTree2");
+            enderMasterMiner = PlayerPrefs.GetInt("EnderMasterMiner");
+            enderBonusGold = System.Convert.ToDouble(PlayerPrefs.GetString("EnderBonusGold", "0"));
+            enderBonusMining = System.Convert.ToDouble(PlayerPrefs.GetString("EnderBonusMining", "0"));
+        }
 
         saveFix = true;
 
@@ -2915,6 +2929,10 @@ public class ClickEffects : MonoBehaviour
         PlayerPrefs.SetInt("GemCost",gemCost);
         PlayerPrefs.SetInt("CritChance",critChance);
         PlayerPrefs.SetInt("BonusEnchant",bonusEnchant);
+        if (saveFix == true)
+        {
+            PlayerPrefs.SetInt("SaveFixInt",1);
+        }
 
     }
 }
