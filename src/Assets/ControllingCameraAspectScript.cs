@@ -5,7 +5,7 @@ public class ControllingCameraAspectScript : MonoBehaviour
 	void Start()
 	{
 		float targetAspect = 16.0f / 9.0f;                         // Keep this the same as the calling camera!
-		float windowAspect = (float)Screen.width / (float)Screen.height;
+		float windowAspect = (float)Screen.width / Screen.height;
 		float scaleHeight = windowAspect / targetAspect;
 		
 		Camera camera = GetComponent<Camera>();
