@@ -102,6 +102,13 @@ public class PickaxeBaddieTests : SceneTest
 		Assert.Equal(5000, game.finalPower);
 		Assert.True(game.pick2.enabled);
 		Assert.False(game.pick1.enabled);
+
+		// Seed 690 rolls a quality roll of exactly 200, the edge of two quality bands.
+		game.gemCount = 100;
+		UnityEngine.Random.InitState(690);
+		game.CraftPickaxe();
+		Assert.Equal(200, game.rnd1);
+		Assert.True(game.powerPercent >= 0.91);
 	}
 
 	[Theory]
@@ -109,7 +116,7 @@ public class PickaxeBaddieTests : SceneTest
 	[InlineData(2000, 2)]
 	[InlineData(10000, 3)]
 	[InlineData(50000, 4)]
-	[InlineData(300001, 5)]
+	[InlineData(300000, 5)]
 	public void ThePickShowsTheTierOfItsPower(double power, int tier)
 	{
 		var game = NewGame();
@@ -372,7 +379,7 @@ public class PickaxeBaddieTests : SceneTest
 
 		PlayerLoop.Run(0.1);
 		Assert.Equal(2, game.gemCount);
-		Assert.Equal(1100, ClickEffects.gold);
+		Assert.Equal(1010, ClickEffects.gold);
 		Assert.NotEmpty(game.pickLog.text);
 
 		PlayerLoop.Run(8);

@@ -1172,7 +1172,7 @@ public class ClickEffects : MonoBehaviour
             rnd2 = UnityEngine.Random.Range(1, 1000);
             rnd3 = UnityEngine.Random.Range(1, 1000);
 
-            if (rnd1 < 800 && rnd1 > 200)
+            if (rnd1 < 800 && rnd1 >= 200)
             {
                 powerPercent = UnityEngine.Random.Range(91, 110);
             }
@@ -1180,23 +1180,23 @@ public class ClickEffects : MonoBehaviour
             {
                 powerPercent = UnityEngine.Random.Range(60, 90);
             }
-            else if (rnd1 > 800 && rnd1 < 900)
+            else if (rnd1 >= 800 && rnd1 < 900)
             {
                 powerPercent = UnityEngine.Random.Range(111, 140);
             }
-            else if (rnd1 > 900 && rnd1 < 950)
+            else if (rnd1 >= 900 && rnd1 < 950)
             {
                 powerPercent = UnityEngine.Random.Range(140, 200);
             }
-            else if (rnd1 > 950 && rnd1 < 980)
+            else if (rnd1 >= 950 && rnd1 < 980)
             {
                 powerPercent = UnityEngine.Random.Range(200, 300);
             }
-            else if (rnd1 > 980 && rnd1 < 997)
+            else if (rnd1 >= 980 && rnd1 < 997)
             {
                 powerPercent = UnityEngine.Random.Range(300, 700);
             }
-            else if (rnd1 > 997 && rnd1 < 1001)
+            else if (rnd1 >= 997 && rnd1 < 1001)
             {
                 powerPercent = UnityEngine.Random.Range(700, 4000);
             }
@@ -1271,7 +1271,7 @@ public class ClickEffects : MonoBehaviour
                 pick5.enabled = false;
                 pickTypeText = " Gold Pickaxe ";
             }
-            else if (finalPower > 300000)
+            else if (finalPower >= 300000)
             {
                 pick1.enabled = false;
                 pick2.enabled = false;
@@ -2294,7 +2294,7 @@ public class ClickEffects : MonoBehaviour
                 pick5.enabled = false;
                 pickTypeText = " Gold Pickaxe ";
             }
-            else if (finalPower > 300000)
+            else if (finalPower >= 300000)
             {
                 pick1.enabled = false;
                 pick2.enabled = false;
@@ -2839,7 +2839,7 @@ public class ClickEffects : MonoBehaviour
         yield return new WaitForSeconds(regenEcon);
         isRunning = true;
         gemCount = gemCount + gemRegen;
-        gold = gold + (gold * (goldRegen / 10));
+        gold = gold + (gold * (goldRegen / 100));
         gold = System.Math.Round(gold);
     }
 
