@@ -61,13 +61,13 @@ return 0;
 static void Play(string[] words)
 {
 	var scripts = SceneManager.GetActiveScene().GetRootGameObjects().SelectMany(o => o.GetComponents<MonoBehaviour>()).ToList();
-	if (words[0] == "wait" && words.Length == 2)
-	{
-		PlayerLoop.Run(double.Parse(words[1], CultureInfo.InvariantCulture));
-		return;
-	}
 	try
 	{
+		if (words[0] == "wait" && words.Length == 2)
+		{
+			PlayerLoop.Run(double.Parse(words[1], CultureInfo.InvariantCulture));
+			return;
+		}
 		var button = scripts.Select(s => s.GetType().GetField(words[0])?.GetValue(s)).OfType<Button>().FirstOrDefault();
 		if (button != null && words.Length == 1)
 		{
